@@ -20,6 +20,7 @@ namespace ColorPicker
         /// </summary>
         public void Reset(int segments) {
             this.DataGrid.ColumnDefinitions.Clear();
+            this.DataGrid.Children.Clear();
             for (int i = 0; i <= segments; i += 1) {
                 ColumnDefinition c1 = new ColumnDefinition();
                 Border b = new Border();
