@@ -22,14 +22,13 @@ namespace ColorPicker
             this.DataGrid.ColumnDefinitions.Clear();
             this.DataGrid.Children.Clear();
             for (int i = 0; i <= segments; i += 1) {
-                ColumnDefinition c1 = new ColumnDefinition();
                 Border b = new Border();
                 Grid.SetColumn(b, i);
                 // Each Border spans two columns, so it overlaps the next one. Later children draw
                 // on top, leaving each one visible in a single column. WPF clamps the last
                 // Border's span to the grid.
                 Grid.SetColumnSpan(b, 2);
-                this.DataGrid.ColumnDefinitions.Add(c1);
+                this.DataGrid.ColumnDefinitions.Add(new ColumnDefinition());
                 this.DataGrid.Children.Add(b);
             }
         }
