@@ -7,10 +7,6 @@ namespace ColorPicker {
     /// Interaction logic for InsertNewValue.xaml
     /// </summary>
     public partial class InsertNewValue : Window {
-        /// <summary>
-        /// Setting the value before the bounds are applied would leave it judged against the old
-        /// range, so bounds come first.
-        /// </summary>
         public InsertNewValue()  {
             InitializeComponent();
         }
